@@ -1,0 +1,32 @@
+using Microsoft.Win32.SafeHandles;
+using System.Runtime.Versioning;
+
+namespace AsyncReadProcess.Windows;
+
+/// <summary>
+/// Provides the pseudo-handles for the access tokens of the current process and thread.
+/// </summary>
+internal static class PInvokeWorkarounds
+{
+    /// <summary>
+    /// These return fixed pseudo-handle values rather than opened handles. They are meaningful only
+    /// inside the calling process and are not real kernel handles.
+    /// </summary>
+    [SupportedOSPlatform("windows8.1")]
+    public static SafeAccessTokenHandle GetCurrentProcessToken() =>
+        new((IntPtr)(-4)); // GetCurrentProcess returns (HANDLE)-1, but token pseudo-handle is -4
+
+    /// <summary>
+    /// The value -5 is distinct from the process token's -4, so the two cannot be swapped.
+    /// </summary>
+    [SupportedOSPlatform("windows8.1")]
+    public static SafeAccessTokenHandle GetCurrentThreadToken() =>
+        new((IntPtr)(-5)); // ThreadToken pseudo-handle
+
+    /// <summary>
+    /// The value -6 is a separate pseudo-handle from both -4 and -5.
+    /// </summary>
+    [SupportedOSPlatform("windows8.1")]
+    public static SafeAccessTokenHandle GetCurrentThreadEffectiveToken() =>
+        new((IntPtr)(-6)); // ThreadEffectiveToken pseudo-handle
+}

@@ -1,0 +1,122 @@
+using System.ComponentModel;
+using System.Runtime.InteropServices;
+using System.Runtime.Versioning;
+using System.Text;
+using Windows.Win32;
+using Windows.Win32.Security;
+
+namespace AsyncReadProcess.Windows;
+
+public static class ProcessFactory
+{
+    /// <summary>
+    /// Wraps the raw process handle so it can be waited on by RegisterWaitForSingleObject and
+    /// terminated through the same SafeWaitHandle.
+    /// </summary>
+    public class Process2WaitHandle : WaitHandle
+    {
+        public Process2WaitHandle(Microsoft.Win32.SafeHandles.SafeWaitHandle waitHandle)
+        {
+            SafeWaitHandle = waitHandle ?? throw new ArgumentNullException(nameof(waitHandle));
+        }
+    }
+
+    [SupportedOSPlatform("windows8.1")]
+    public static void EndProcess(Process2WaitHandle processHandle)
+    {
+        if (processHandle == null)
+            throw new ArgumentNullException(nameof(processHandle));
+        // Makes End a no-op once the handle was disposed by an earlier End.
+        if (processHandle.SafeWaitHandle.IsClosed || processHandle.SafeWaitHandle.IsInvalid)
+            return;
+
+        // Exit code 1 is reported to the child's observers as the termination status.
+        var result = PInvoke.TerminateProcess(processHandle.SafeWaitHandle, 1);
+        if (!result)
+            throw new ApplicationException("TerminateProcess failed");
+
+        processHandle.Dispose();
+    }
+
+    [SupportedOSPlatform("windows8.1")]
+    private static unsafe Span<byte> GetEnvironmentVariablesSpan(ProcessStartInfo2 managedStartInfo)
+    {
+        void* envBlockPtr = null;
+        try
+        {
+            // The block is built from the current process token so the child gets the user's
+            // default environment, not this process's live environment.
+            Microsoft.Win32.SafeHandles.SafeAccessTokenHandle tokenHandle = PInvokeWorkarounds.GetCurrentProcessToken();
+
+            if (!PInvoke.CreateEnvironmentBlock(out envBlockPtr, tokenHandle, false))
+                throw new Win32Exception(Marshal.GetLastWin32Error());
+
+            // 1. Parse current environment
+            var env = ParseEnvironmentBlock((nint)envBlockPtr);
+
+            // 2. Apply overrides
+            // 2a. Add special USERNAME / USERDOMAIN of the current user
+            string userName = Environment.UserName;
+            string userDomain = Environment.UserDomainName;
+            // USERNAME and USERDOMAIN are forced from the current user before caller overrides, so
+            // StartInfo can still replace them.
+            env["USERNAME"] = userName;
+            env["USERDOMAIN"] = userDomain;
+
+            foreach (var kvp in managedStartInfo.EnvironmentVariables)
+            {
+                env[kvp.Key] = kvp.Value;
+            }
+
+            // 3. Rebuild block
+            var sb = new StringBuilder();
+            foreach (var kvp in env)
+            {
+                sb.Append(kvp.Key).Append('=').Append(kvp.Value).Append('\0');
+            }
+
+            sb.Append('\0'); // Double-null terminator
+            // UTF-16 bytes are returned because the block is terminated with two UTF-16 nulls,
+            // e.g. "A=1\0\0".
+            byte[] bytes = Encoding.Unicode.GetBytes(sb.ToString());
+            return bytes;
+        }
+        finally
+        {
+            // The native block is freed even when parsing throws; the returned bytes are a managed
+            // copy and outlive it.
+            if ((nint)envBlockPtr != 0)
+                PInvoke.DestroyEnvironmentBlock(envBlockPtr);
+        }
+    }
+
+    private static Dictionary<string, string> ParseEnvironmentBlock(nint envBlockPtr)
+    {
+        // Case-insensitive keys match Windows environment semantics, so "Path" and "PATH" collapse
+        // into one entry.
+        var dict = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+        IntPtr current = envBlockPtr;
+        while (true)
+        {
+            string? line = Marshal.PtrToStringUni(current);
+            if (string.IsNullOrEmpty(line))
+                break;
+
+            int idx = line.IndexOf('=');
+            // Entries with '=' at index 0, such as per-drive variables like "=C:=C:\\", and
+            // entries without '=' are dropped.
+            if (idx > 0)
+            {
+                string key = line.Substring(0, idx);
+                string val = line.Substring(idx + 1);
+                dict[key] = val;
+            }
+
+            // Advance by the string length plus its null, times 2 bytes per UTF-16 char: "A=1"
+            // moves 8 bytes.
+            current += (line.Length + 1) * 2;
+        }
+
+        return dict;
+    }
+}
