@@ -1,0 +1,26 @@
+using System.CodeDom.Compiler;
+using System.Runtime.InteropServices;
+
+namespace Windows.Win32;
+
+/// <summary>
+/// Represents a SOCKET that is released with <c>closesocket</c>.
+/// </summary>
+[GeneratedCode("Microsoft.Windows.CsWin32", "0.3.183+73e6125f79.RR")]
+internal class closesocketSafeHandle : SafeHandle
+{
+    private static readonly IntPtr INVALID_HANDLE_VALUE = new IntPtr(-1L);
+
+    /// <summary>
+    /// Used by the marshaller for sockets that P/Invoke returns.
+    /// </summary>
+    internal closesocketSafeHandle()
+        : base(INVALID_HANDLE_VALUE, true)
+    {
+    }
+
+    public override bool IsInvalid => this.handle.ToInt64() == -1L || this.handle.ToInt64() == 0L;
+
+    protected override bool ReleaseHandle() =>
+        PInvoke.closesocket((global::Windows.Win32.Networking.WinSock.SOCKET)this.handle) == 0;
+}
