@@ -3,7 +3,10 @@ using System.Runtime.InteropServices;
 using System.Runtime.Versioning;
 using System.Text;
 using Windows.Win32;
+using Windows.Win32.Foundation;
 using Windows.Win32.Security;
+using Windows.Win32.System.Console;
+using Windows.Win32.System.Threading;
 
 namespace AsyncReadProcess.Windows;
 
@@ -19,6 +22,48 @@ public static class ProcessFactory
         {
             SafeWaitHandle = waitHandle ?? throw new ArgumentNullException(nameof(waitHandle));
         }
+    }
+
+    /// <summary>
+    /// Starts the child with the client socket as its stdout and/or stderr, as the start info
+    /// redirects them; every stream left alone, and stdin, is this process's own.
+    /// </summary>
+    [SupportedOSPlatform("windows8.1")]
+    internal static unsafe (Process2WaitHandle waitHandle, int processId) CreateProcess(
+        global::Windows.Win32.closesocketSafeHandle clientSocketHandle, ProcessStartInfo2 startInfo)
+    {
+        var clientHandle = (HANDLE)clientSocketHandle.DangerousGetHandle();
+        var startupInfo = new STARTUPINFOW
+        {
+            cb = (uint)sizeof(STARTUPINFOW),
+            dwFlags = STARTUPINFOW_FLAGS.STARTF_USESTDHANDLES,
+            hStdInput = PInvoke.GetStdHandle(STD_HANDLE.STD_INPUT_HANDLE),
+            hStdOutput = startInfo.RedirectStandardOutput
+                ? clientHandle
+                : PInvoke.GetStdHandle(STD_HANDLE.STD_OUTPUT_HANDLE),
+            hStdError = startInfo.RedirectStandardError
+                ? clientHandle
+                : PInvoke.GetStdHandle(STD_HANDLE.STD_ERROR_HANDLE),
+        };
+
+        // CreateProcessW may write into the command line, so it gets a null-terminated copy.
+        char[] commandLine = $"\"{startInfo.FileName}\" {startInfo.Arguments}\0".ToCharArray();
+        Span<byte> environment = GetEnvironmentVariablesSpan(startInfo);
+        PROCESS_INFORMATION processInformation;
+        fixed (char* commandLinePtr = commandLine)
+        fixed (byte* environmentPtr = environment)
+        {
+            // Handles are inherited so the child receives the inheritable client socket.
+            if (!PInvoke.CreateProcess(default, commandLinePtr, null, null, true,
+                    PROCESS_CREATION_FLAGS.CREATE_UNICODE_ENVIRONMENT, environmentPtr, default, &startupInfo,
+                    &processInformation))
+                throw new Win32Exception(Marshal.GetLastWin32Error());
+        }
+
+        PInvoke.CloseHandle(processInformation.hThread);
+        var waitHandle = new Process2WaitHandle(
+            new Microsoft.Win32.SafeHandles.SafeWaitHandle(processInformation.hProcess, true));
+        return (waitHandle, (int)processInformation.dwProcessId);
     }
 
     [SupportedOSPlatform("windows8.1")]
@@ -90,7 +135,7 @@ public static class ProcessFactory
         }
     }
 
-    private static Dictionary<string, string> ParseEnvironmentBlock(nint envBlockPtr)
+    internal static Dictionary<string, string> ParseEnvironmentBlock(nint envBlockPtr)
     {
         // Case-insensitive keys match Windows environment semantics, so "Path" and "PATH" collapse
         // into one entry.
