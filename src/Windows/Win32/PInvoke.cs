@@ -1,4 +1,4 @@
-using System.CodeDom.Compiler;
+// Written by hand in the shape of the CsWin32 generator's output, which is not used here.
 using System.Runtime.InteropServices;
 using Windows.Win32.Foundation;
 using Windows.Win32.Networking.WinSock;
@@ -11,7 +11,6 @@ namespace Windows.Win32;
 /// <summary>
 /// The WS2_32, KERNEL32 and USERENV functions that the library calls.
 /// </summary>
-[GeneratedCode("Microsoft.Windows.CsWin32", "0.3.183+73e6125f79.RR")]
 internal static unsafe partial class PInvoke
 {
     internal const int IPPROTO_IP = 0;

@@ -1,4 +1,4 @@
-using System.CodeDom.Compiler;
+// Written by hand in the shape of the CsWin32 generator's output, which is not used here.
 using System.Runtime.InteropServices;
 
 namespace Windows.Win32;
@@ -6,7 +6,6 @@ namespace Windows.Win32;
 /// <summary>
 /// Represents a SOCKET that is released with <c>closesocket</c>.
 /// </summary>
-[GeneratedCode("Microsoft.Windows.CsWin32", "0.3.183+73e6125f79.RR")]
 internal class closesocketSafeHandle : SafeHandle
 {
     private static readonly IntPtr INVALID_HANDLE_VALUE = new IntPtr(-1L);

@@ -1,9 +1,8 @@
-using System.CodeDom.Compiler;
+// Written by hand in the shape of the CsWin32 generator's output, which is not used here.
 using Windows.Win32.Foundation;
 
 namespace Windows.Win32.Security;
 
-[GeneratedCode("Microsoft.Windows.CsWin32", "0.3.183+73e6125f79.RR")]
 internal unsafe struct SECURITY_ATTRIBUTES
 {
     internal uint nLength;

@@ -1,4 +1,4 @@
-using System.CodeDom.Compiler;
+// Written by hand in the shape of the CsWin32 generator's output, which is not used here.
 using Windows.Win32.Foundation;
 
 namespace Windows.Win32.Networking.WinSock;
@@ -6,7 +6,6 @@ namespace Windows.Win32.Networking.WinSock;
 /// <summary>
 /// Filled by WSAStartup. This is the 64-bit layout, where the pointer comes before the strings.
 /// </summary>
-[GeneratedCode("Microsoft.Windows.CsWin32", "0.3.183+73e6125f79.RR")]
 internal struct WSADATA
 {
     internal ushort wVersion;
@@ -18,47 +17,40 @@ internal struct WSADATA
     internal __CHAR_129 szSystemStatus;
 }
 
-[GeneratedCode("Microsoft.Windows.CsWin32", "0.3.183+73e6125f79.RR")]
 internal struct SOCKADDR
 {
     internal ADDRESS_FAMILY sa_family;
     internal __CHAR_14 sa_data;
 }
 
-[GeneratedCode("Microsoft.Windows.CsWin32", "0.3.183+73e6125f79.RR")]
 internal struct SOCKADDR_UN
 {
     internal ADDRESS_FAMILY sun_family;
     internal __CHAR_108 sun_path;
 }
 
-[GeneratedCode("Microsoft.Windows.CsWin32", "0.3.183+73e6125f79.RR")]
 internal struct WSABUF
 {
     internal uint len;
     internal PSTR buf;
 }
 
-[GeneratedCode("Microsoft.Windows.CsWin32", "0.3.183+73e6125f79.RR")]
 internal enum ADDRESS_FAMILY : ushort
 {
     AF_UNIX = 1,
 }
 
-[GeneratedCode("Microsoft.Windows.CsWin32", "0.3.183+73e6125f79.RR")]
 internal enum WINSOCK_SOCKET_TYPE
 {
     SOCK_STREAM = 1,
 }
 
 [Flags]
-[GeneratedCode("Microsoft.Windows.CsWin32", "0.3.183+73e6125f79.RR")]
 internal enum WINSOCK_SOCKET_FLAGS : uint
 {
     WSA_FLAG_OVERLAPPED = 0x00000001,
 }
 
-[GeneratedCode("Microsoft.Windows.CsWin32", "0.3.183+73e6125f79.RR")]
 internal enum WSA_ERROR
 {
     WSA_IO_PENDING = 997,

@@ -1,8 +1,6 @@
-using System.CodeDom.Compiler;
-
+// Written by hand in the shape of the CsWin32 generator's output, which is not used here.
 namespace Windows.Win32.System.Console;
 
-[GeneratedCode("Microsoft.Windows.CsWin32", "0.3.183+73e6125f79.RR")]
 internal enum STD_HANDLE : uint
 {
     STD_INPUT_HANDLE = 4294967286u,

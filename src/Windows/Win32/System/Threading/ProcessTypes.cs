@@ -1,9 +1,8 @@
-using System.CodeDom.Compiler;
+// Written by hand in the shape of the CsWin32 generator's output, which is not used here.
 using Windows.Win32.Foundation;
 
 namespace Windows.Win32.System.Threading;
 
-[GeneratedCode("Microsoft.Windows.CsWin32", "0.3.183+73e6125f79.RR")]
 internal unsafe struct STARTUPINFOW
 {
     internal uint cb;
@@ -26,7 +25,6 @@ internal unsafe struct STARTUPINFOW
     internal HANDLE hStdError;
 }
 
-[GeneratedCode("Microsoft.Windows.CsWin32", "0.3.183+73e6125f79.RR")]
 internal struct PROCESS_INFORMATION
 {
     internal HANDLE hProcess;
@@ -36,14 +34,12 @@ internal struct PROCESS_INFORMATION
 }
 
 [Flags]
-[GeneratedCode("Microsoft.Windows.CsWin32", "0.3.183+73e6125f79.RR")]
 internal enum STARTUPINFOW_FLAGS : uint
 {
     STARTF_USESTDHANDLES = 0x00000100,
 }
 
 [Flags]
-[GeneratedCode("Microsoft.Windows.CsWin32", "0.3.183+73e6125f79.RR")]
 internal enum PROCESS_CREATION_FLAGS : uint
 {
     CREATE_UNICODE_ENVIRONMENT = 0x00000400,
