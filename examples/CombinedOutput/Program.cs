@@ -16,9 +16,6 @@ IProcess process = Process2Windows.CreateAndStart(new ProcessStartInfo2
 
 using Stream console = Console.OpenStandardOutput();
 await foreach (byte[] chunk in process.CombinedOutputChannel.Reader.ReadAllAsync())
-{
     console.Write(chunk);
-    console.Flush();
-}
 
 await process.ProcessExitedTcs.Task;
