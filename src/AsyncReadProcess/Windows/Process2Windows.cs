@@ -50,7 +50,8 @@ public class Process2Windows : IProcess
         var (serverSocketHandle, clientSocketHandle, listenerSocketHandle) = SocketFactory.GetServerAndClientSocket();
 
         // The socket handles are kept in fields so the exit callback can close them; closing the
-        // server socket is what aborts the pending receive and completes the channel.
+        // client socket lets the server see end of stream once the child's copy is gone too, which
+        // completes the channel after all buffered output is received.
         _listenerSocketHandle = listenerSocketHandle ?? throw new ArgumentNullException(nameof(listenerSocketHandle));
         _serverSocketHandle = serverSocketHandle ?? throw new ArgumentNullException(nameof(serverSocketHandle));
         _clientSocketHandle = clientSocketHandle ?? throw new ArgumentNullException(nameof(clientSocketHandle));
@@ -96,7 +97,6 @@ public class Process2Windows : IProcess
             // Client is closed first because the child holds its own inherited copy; the parent's
             // copy must go or the server would never see end of stream from that side.
             _clientSocketHandle.Dispose();
-            _serverSocketHandle.Dispose();
             _listenerSocketHandle.Dispose();
 
             // Try variants are used because the wait is registered once but End and exit can both

@@ -105,13 +105,11 @@ public unsafe class WsaReceive
 
         // sigh, the ERROR_OPERATION_ABORTED 995U error code comes from the overlapped
         // it's not an error, it's just windows telling us we couldn't complete before the socket was closed
-        // expect this on process closure
         const uint ERROR_OPERATION_ABORTED = 995U;
         if (errorCode == ERROR_OPERATION_ABORTED && numBytes == 0
             && callbackState.ThreadPoolBoundHandle.Handle.IsClosed)
         {
-            // An abort with zero bytes on a closed handle is the normal end when the exit callback
-            // closes the server socket.
+            // An abort with zero bytes on a closed handle ends the output like end of stream does.
             Cleanup(callbackState);
             return;
         }
@@ -146,6 +144,7 @@ public unsafe class WsaReceive
     {
         // Completing the writer lets readers finish draining and then observe end of output.
         _threadPoolBoundHandle.Dispose();
+        _serverSocketHandle.Dispose();
         _preAllocatedOverlapped.Dispose();
         OutputChannel.Writer.Complete();
         ArrayPool<byte>.Shared.Return(callbackState.Buffer);
