@@ -83,7 +83,11 @@ public unsafe class WsaReceive
             WSA_ERROR err = (WSA_ERROR)Marshal.GetLastPInvokeError();
             if (err != WSA_ERROR.WSA_IO_PENDING)
             {
-                throw new ApplicationException($"WSARecv failed: {err}");
+                // No completion will come, so the overlapped and the pin are released here and the
+                // failure reaches the channel's readers.
+                _threadPoolBoundHandle.FreeNativeOverlapped(pOr);
+                _callbackState.PinnedHandle.Value.Free();
+                Cleanup(_callbackState, new ApplicationException($"WSARecv failed: {err}"));
             }
         }
     }
@@ -140,13 +144,13 @@ public unsafe class WsaReceive
         Receive();
     }
 
-    void Cleanup(CallbackState callbackState)
+    void Cleanup(CallbackState callbackState, Exception? error = null)
     {
         // Completing the writer lets readers finish draining and then observe end of output.
         _threadPoolBoundHandle.Dispose();
         _serverSocketHandle.Dispose();
         _preAllocatedOverlapped.Dispose();
-        OutputChannel.Writer.Complete();
+        OutputChannel.Writer.Complete(error);
         ArrayPool<byte>.Shared.Return(callbackState.Buffer);
     }
 }
