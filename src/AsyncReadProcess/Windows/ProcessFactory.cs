@@ -77,7 +77,8 @@ public static class ProcessFactory
 
         // Exit code 1 is reported to the child's observers as the termination status.
         var result = PInvoke.TerminateProcess(processHandle.SafeWaitHandle, 1);
-        if (!result)
+        // A child that has already exited cannot be terminated; End is then a no-op.
+        if (!result && !processHandle.WaitOne(0))
             throw new ApplicationException("TerminateProcess failed");
 
         processHandle.Dispose();
