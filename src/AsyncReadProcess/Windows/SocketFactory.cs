@@ -42,14 +42,14 @@ public static class SocketFactory
         __CHAR_108 sunPath;
         sunPath = default;
         Span<byte> sunPathSpan = MemoryMarshal.Cast<CHAR, byte>(sunPath.AsSpan());
-        // One byte is reserved for the terminating null, so the ASCII path may use at most 107 of
+        // One byte is reserved for the terminating null, so the UTF-8 path may use at most 107 of
         // the 108 sun_path bytes.
-        if (Encoding.ASCII.GetByteCount(socketPath) + 1 > sunPathSpan.Length)
+        if (Encoding.UTF8.GetByteCount(socketPath) + 1 > sunPathSpan.Length)
         {
             throw new ArgumentException("Socket path too long for sun_path");
         }
 
-        int bytesWritten = Encoding.ASCII.GetBytes(socketPath.AsSpan(), sunPathSpan);
+        int bytesWritten = Encoding.UTF8.GetBytes(socketPath.AsSpan(), sunPathSpan);
         sunPathSpan[bytesWritten] = 0; // Null terminate the string
 
         var sun = new SOCKADDR_UN
