@@ -114,9 +114,9 @@ public static class ProcessFactory
                 env[kvp.Key] = kvp.Value;
             }
 
-            // 3. Rebuild block
+            // 3. Rebuild block, sorted by name without regard to case as Windows requires
             var sb = new StringBuilder();
-            foreach (var kvp in env)
+            foreach (var kvp in env.OrderBy(kvp => kvp.Key, StringComparer.OrdinalIgnoreCase))
             {
                 sb.Append(kvp.Key).Append('=').Append(kvp.Value).Append('\0');
             }
