@@ -55,13 +55,12 @@ public unsafe class WsaReceive
 
     internal void Start()
     {
-        Task.Run(() => { Receive(); });
+        Task.Run(Receive);
     }
 
     private void Receive()
     {
-        var outputSpan = _callbackState.Buffer.AsSpan();
-        outputSpan.Clear();
+        _callbackState.Buffer.AsSpan().Clear();
 
         // The buffer stays pinned for the lifetime of the overlapped operation and is unpinned in
         // IoCallback.
@@ -73,19 +72,19 @@ public unsafe class WsaReceive
             buf = new global::Windows.Win32.Foundation.PSTR(_callbackState.PinnedHandle.Value.AddrOfPinnedObject())
         };
 
-        NativeOverlapped* pOr = _threadPoolBoundHandle.AllocateNativeOverlapped(_preAllocatedOverlapped);
-        uint bytesRead = 0;
+        NativeOverlapped* nativeOverlapped = _threadPoolBoundHandle.AllocateNativeOverlapped(_preAllocatedOverlapped);
+        uint flags = 0;
 
         if (PInvoke.WSARecv(_threadPoolBoundHandle.Handle, new ReadOnlySpan<WSABUF>(&wsabuf, 1),
-                default, ref bytesRead,
-                pOr, null) == -1)
+                default, ref flags,
+                nativeOverlapped, null) == -1)
         {
             WSA_ERROR err = (WSA_ERROR)Marshal.GetLastPInvokeError();
             if (err != WSA_ERROR.WSA_IO_PENDING)
             {
                 // No completion will come, so the overlapped and the pin are released here and the
                 // failure reaches the channel's readers.
-                _threadPoolBoundHandle.FreeNativeOverlapped(pOr);
+                _threadPoolBoundHandle.FreeNativeOverlapped(nativeOverlapped);
                 _callbackState.PinnedHandle.Value.Free();
                 Cleanup(_callbackState, new ApplicationException($"WSARecv failed: {err}"));
             }
@@ -99,7 +98,7 @@ public unsafe class WsaReceive
         // and one free.
         _threadPoolBoundHandle.FreeNativeOverlapped(pOVERLAP);
 
-        callbackState.PinnedHandle!.Value!.Free();
+        callbackState.PinnedHandle!.Value.Free();
 
         if (callbackState.ThreadPoolBoundHandle.Handle.IsInvalid)
         {
