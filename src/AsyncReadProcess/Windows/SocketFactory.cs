@@ -19,19 +19,17 @@ public static class SocketFactory
         string socketPath = GetSocketPath();
 
         // WSAStartup
-        WSADATA wsaData;
         // 0x0202 requests Winsock 2.2; every call here increments the Winsock reference count.
-        var startupResult = PInvoke.WSAStartup(0x0202, out wsaData);
-        if (startupResult != 0)
+        if (PInvoke.WSAStartup(0x0202, out _) != 0)
         {
             throw new ApplicationException("WSAStartup failed");
         }
 
         // Create socket
-        var listenSocketHandle = PInvoke.WSASocket((int)ADDRESS_FAMILY.AF_UNIX, (int)WINSOCK_SOCKET_TYPE.SOCK_STREAM,
-            (int)PInvoke.IPPROTO_IP, null, 0, WINSOCK_SOCKET_FLAGS.WSA_FLAG_OVERLAPPED);
+        var listenerSocketHandle = PInvoke.WSASocket((int)ADDRESS_FAMILY.AF_UNIX, (int)WINSOCK_SOCKET_TYPE.SOCK_STREAM,
+            PInvoke.IPPROTO_IP, null, 0, WINSOCK_SOCKET_FLAGS.WSA_FLAG_OVERLAPPED);
 
-        if (listenSocketHandle.IsInvalid)
+        if (listenerSocketHandle.IsInvalid)
         {
             throw new ApplicationException("WSASocket for listen failed");
         }
@@ -39,8 +37,7 @@ public static class SocketFactory
 
 
         // Setup the sockaddr_un
-        __CHAR_108 sunPath;
-        sunPath = default;
+        __CHAR_108 sunPath = default;
         Span<byte> sunPathSpan = MemoryMarshal.Cast<CHAR, byte>(sunPath.AsSpan());
         // One byte is reserved for the terminating null, so the UTF-8 path may use at most 107 of
         // the 108 sun_path bytes.
@@ -59,7 +56,7 @@ public static class SocketFactory
         };
 
         SOCKADDR_UN* pSun = &sun;
-        int result = PInvoke.bind((SOCKET)listenSocketHandle.DangerousGetHandle(), (SOCKADDR*)pSun,
+        int result = PInvoke.bind((SOCKET)listenerSocketHandle.DangerousGetHandle(), (SOCKADDR*)pSun,
             Marshal.SizeOf<SOCKADDR_UN>());
         if (result != 0)
         {
@@ -68,14 +65,14 @@ public static class SocketFactory
         }
 
         // Backlog 1 suffices because exactly one client connects before accept.
-        if (PInvoke.listen(listenSocketHandle, 1) != 0)
+        if (PInvoke.listen(listenerSocketHandle, 1) != 0)
         {
             throw new ApplicationException("Socket listen failed");
         }
 
         // Create client socket
         var clientSocketHandle = PInvoke.WSASocket((int)ADDRESS_FAMILY.AF_UNIX, (int)WINSOCK_SOCKET_TYPE.SOCK_STREAM,
-            (int)PInvoke.IPPROTO_IP, null, 0, WINSOCK_SOCKET_FLAGS.WSA_FLAG_OVERLAPPED);
+            PInvoke.IPPROTO_IP, null, 0, WINSOCK_SOCKET_FLAGS.WSA_FLAG_OVERLAPPED);
 
         if (clientSocketHandle.IsInvalid)
         {
@@ -94,7 +91,7 @@ public static class SocketFactory
         File.Delete(socketPath);
 
         // Accept server socket
-        var serverSocketHandle = PInvoke.accept(listenSocketHandle, null, null);
+        var serverSocketHandle = PInvoke.accept(listenerSocketHandle, null, null);
         if (serverSocketHandle.IsInvalid)
         {
             throw new ApplicationException("Socket accept failed");
@@ -102,11 +99,11 @@ public static class SocketFactory
 
         // Only the client end is made inheritable, so the child receives the write side and never
         // the server or listener sockets.
-        PInvoke.SetHandleInformation(clientSocketHandle, 1,
+        PInvoke.SetHandleInformation(clientSocketHandle, (uint)HANDLE_FLAGS.HANDLE_FLAG_INHERIT,
             HANDLE_FLAGS.HANDLE_FLAG_INHERIT);
 
 
-        return (serverSocketHandle, clientSocketHandle, listenSocketHandle);
+        return (serverSocketHandle, clientSocketHandle, listenerSocketHandle);
     }
 
     internal static (HANDLE server, HANDLE client) GetServerAndClientSocketDotnetManaged()
@@ -125,7 +122,7 @@ public static class SocketFactory
 
         var serverHandle = new HANDLE(serverSocket.Handle);
         var clientHandle = new HANDLE(socketClient.Handle);
-        PInvoke.SetHandleInformation(clientHandle, 1, HANDLE_FLAGS.HANDLE_FLAG_INHERIT);
+        PInvoke.SetHandleInformation(clientHandle, (uint)HANDLE_FLAGS.HANDLE_FLAG_INHERIT, HANDLE_FLAGS.HANDLE_FLAG_INHERIT);
 
         return (serverHandle, clientHandle);
     }
