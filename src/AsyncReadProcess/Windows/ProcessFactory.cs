@@ -97,24 +97,21 @@ public static class ProcessFactory
             if (!PInvoke.CreateEnvironmentBlock(out envBlockPtr, tokenHandle, false))
                 throw new Win32Exception(Marshal.GetLastWin32Error());
 
-            // 1. Parse current environment
+            // Parse the default environment
             var env = ParseEnvironmentBlock((nint)envBlockPtr);
 
-            // 2. Apply overrides
-            // 2a. Add special USERNAME / USERDOMAIN of the current user
-            string userName = Environment.UserName;
-            string userDomain = Environment.UserDomainName;
+            // Apply overrides
             // USERNAME and USERDOMAIN are forced from the current user before caller overrides, so
             // StartInfo can still replace them.
-            env["USERNAME"] = userName;
-            env["USERDOMAIN"] = userDomain;
+            env["USERNAME"] = Environment.UserName;
+            env["USERDOMAIN"] = Environment.UserDomainName;
 
             foreach (var kvp in managedStartInfo.EnvironmentVariables)
             {
                 env[kvp.Key] = kvp.Value;
             }
 
-            // 3. Rebuild block, sorted by name without regard to case as Windows requires
+            // Rebuild the block, sorted by name without regard to case as Windows requires
             var sb = new StringBuilder();
             foreach (var kvp in env.OrderBy(kvp => kvp.Key, StringComparer.OrdinalIgnoreCase))
             {
@@ -124,14 +121,13 @@ public static class ProcessFactory
             sb.Append('\0'); // Double-null terminator
             // UTF-16 bytes are returned because the block is terminated with two UTF-16 nulls,
             // e.g. "A=1\0\0".
-            byte[] bytes = Encoding.Unicode.GetBytes(sb.ToString());
-            return bytes;
+            return Encoding.Unicode.GetBytes(sb.ToString());
         }
         finally
         {
             // The native block is freed even when parsing throws; the returned bytes are a managed
             // copy and outlive it.
-            if ((nint)envBlockPtr != 0)
+            if (envBlockPtr != null)
                 PInvoke.DestroyEnvironmentBlock(envBlockPtr);
         }
     }
