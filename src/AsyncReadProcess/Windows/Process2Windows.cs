@@ -58,15 +58,12 @@ public class Process2Windows : IProcess
 
 
         // Create child process
-        var (waitHandle, processId) = ProcessFactory.CreateProcess(clientSocketHandle, StartInfo);
-
-        _processWaitHandle = waitHandle;
-        _processId = processId;
+        (_processWaitHandle, _processId) = ProcessFactory.CreateProcess(clientSocketHandle, StartInfo);
 
         // Monitor the wait handle for process exit
         ThreadPool.RegisterWaitForSingleObject(
             waitObject: _processWaitHandle,
-            callBack: ProcessExitedCallback!,
+            callBack: ProcessExitedCallback,
             state: ProcessExitedTcs,
             millisecondsTimeOutInterval: -1,
             executeOnlyOnce: true
