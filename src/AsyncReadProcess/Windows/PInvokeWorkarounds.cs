@@ -17,14 +17,15 @@ internal static class PInvokeWorkarounds
         new((IntPtr)(-4)); // GetCurrentProcess returns (HANDLE)-1, but token pseudo-handle is -4
 
     /// <summary>
-    /// The value -5 is distinct from the process token's -4, so the two cannot be swapped.
+    /// The pseudo-handle for the impersonation token of the current thread.
     /// </summary>
     [SupportedOSPlatform("windows8.1")]
     public static SafeAccessTokenHandle GetCurrentThreadToken() =>
         new((IntPtr)(-5)); // ThreadToken pseudo-handle
 
     /// <summary>
-    /// The value -6 is a separate pseudo-handle from both -4 and -5.
+    /// The pseudo-handle for the current thread's effective token: its impersonation token if it has
+    /// one, else the process token.
     /// </summary>
     [SupportedOSPlatform("windows8.1")]
     public static SafeAccessTokenHandle GetCurrentThreadEffectiveToken() =>
